@@ -159,5 +159,11 @@ namespace ValdaVan
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupUpdate;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupSignOut;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel lblAccountName;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnMainLogin;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnMainSendSMS;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnMainOutgoing;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnUpdate;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnMainGoFinance;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSignOutt;
     }
 }

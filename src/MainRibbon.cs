@@ -27,6 +27,33 @@ namespace ValdaVan
     public partial class MainRibbon
     {
         /// <summary>
+        /// Joins the ribbon to the statics the rest of the add-in uses, adds "SMS Gönder" to the
+        /// cell menu and checks the version off the UI thread.
+        /// </summary>
+        private void Ribbon1_Load(object sender, RibbonUIEventArgs e)
+        {
+            BTNMAINLOGIN = btnMainLogin;
+            BTNMAINSENDSMS = btnMainSendSMS;
+            BTNMAINOUTGOING = btnMainOutgoing;
+            BTNMAINGOFICANCE = btnMainGoFinance;
+            BTNSIGNOUT = btnSignOutt;
+            LABELACCOUNTNAME = lblAccountName;
+            GROUPLOGIN = groupLogin;
+            GROUPSIGNOUT = groupSignOut;
+            GROUPUPDATE = groupUpdate;
+
+            HELPER.createIfExistRegedit();
+            Global.X64 = Environment.Is64BitProcess;
+
+            cellbar = Globals.ThisAddIn.Application.CommandBars["Cell"];
+            shortCutbutton = (Microsoft.Office.Core.CommandBarButton)cellbar.Controls.Add(Microsoft.Office.Core.MsoControlType.msoControlButton, Type.Missing, Type.Missing, Type.Missing, true);
+            shortCutbutton.Caption = "SMS Gönder";
+            shortCutbutton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(shortCutbutton_Click);
+
+            versionTimer = new System.Threading.Timer(versionCheckCallback, null, 0, System.Threading.Timeout.Infinite);
+        }
+
+        /// <summary>
         /// Matches the TimerCallback signature (object state), so a System.Threading.Timer can run
         /// versionCheck; any such timer runs it on a thread-pool thread.
         /// </summary>
@@ -50,6 +77,12 @@ namespace ValdaVan
         public static RibbonGroup GROUPLOGIN;
         public static RibbonGroup GROUPSIGNOUT;
         public static RibbonGroup GROUPUPDATE;
+        public static RibbonButton BTNMAINLOGIN;
+        public static RibbonButton BTNMAINSENDSMS;
+        public static RibbonButton BTNMAINOUTGOING;
+        public static RibbonButton BTNMAINGOFICANCE;
+        public static RibbonButton BTNSIGNOUT;
+        private System.Threading.Timer versionTimer;
         private Microsoft.Office.Core.CommandBar cellbar;
         private Microsoft.Office.Core.CommandBarButton shortCutbutton;
 

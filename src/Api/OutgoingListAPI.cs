@@ -4,6 +4,7 @@ using ValdaVan.Model;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 
@@ -131,6 +132,65 @@ namespace ValdaVan.Api
             catch (Exception ex)
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Loads a job's numbers and their counts by delivery state into OUTGOINGSMSDETAILLIST,
+        /// OUTGOINGSMSNUMBERLIST and MAXDETAILNUMBERS. Returns null on success, else the message
+        /// to show.
+        /// </summary>
+        public string getJobDetail(string jobid)
+        {
+            try
+            {
+                JToken reply = postJob("/JobDetail", "jobdetail", jobid);
+                if (reply["header"]["status"].ToString() == "0")
+                {
+                    return reply["header"]["message"].ToString();
+                }
+                ValdaVan.Helper.Global.OUTGOINGSMSDETAILLIST = reply["body"]["detail"].ToObject<List<OutgoingSMSDetail>>();
+                ValdaVan.Helper.Global.OUTGOINGSMSNUMBERLIST = reply["body"]["numbers"].ToObject<List<NumberDetail>>();
+                ValdaVan.Helper.Global.MAXDETAILNUMBERS = (int)reply["body"]["total"];
+                return null;
+            }
+            catch (Exception)
+            {
+                return "İşlem Başarısız.Lütfen internet bağlantınızı kontrol ediliniz.";
+            }
+        }
+
+        /// <summary>
+        /// Cancels a scheduled job. Returns null on success, else the message to show.
+        /// </summary>
+        public string cancelJob(string jobid)
+        {
+            try
+            {
+                JToken reply = postJob("/CancelJob", "canceljob", jobid);
+                return reply["header"]["status"].ToString() == "0" ? reply["header"]["message"].ToString() : null;
+            }
+            catch (Exception)
+            {
+                return "İşlem Başarısız.Lütfen internet bağlantınızı kontrol ediliniz.";
+            }
+        }
+
+        private JToken postJob(string path, string name, string jobid)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(GlobalAPI.BASEURL + path);
+            request.ContentType = "application/json";
+            request.Method = "POST";
+            using (var streamWriter = new StreamWriter(request.GetRequestStream()))
+            {
+                JObject header = new JObject(new JProperty("tokenid", ValdaVan.Helper.Global.USER.TOKEN),
+                    new JProperty("notification", " "), new JProperty("subscriber", ValdaVan.Helper.Global.USER.SUBSCRIBER));
+                JObject call = new JObject(new JProperty("header", header), new JProperty("body", new JObject(new JProperty("jobid", jobid))));
+                streamWriter.Write(new JObject(new JProperty(name, call)).ToString());
+            }
+            using (var streamReader = new StreamReader(request.GetResponse().GetResponseStream()))
+            {
+                return JObject.Parse(streamReader.ReadToEnd())[name + "resp"];
             }
         }
 

@@ -9,7 +9,7 @@ namespace ValdaVan.Api
 {
     class SendSMSAPI
     {
-        private string sendSMSApiUrl = @"https://api.sms-gateway.example/sms/send/xml";
+        private string sendSMSApiUrl = Properties.Settings.Default.SendSmsUrl;
 
         /// <summary>
         /// Builds the XML send request and shows the provider's result code to the user. A failure

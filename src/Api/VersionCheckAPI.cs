@@ -8,7 +8,7 @@ namespace ValdaVan.Api
 {
     class VersionCheckAPI
     {
-        private string versionCheckAPIApiUrl = @"https://app.sms-gateway.example/AppCheck/VersiyonCheck";
+        private string versionCheckAPIApiUrl = Properties.Settings.Default.VersionCheckUrl;
 
         /// <summary>
         /// Returns the required version string only when status is "200" and isRequire is

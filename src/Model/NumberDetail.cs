@@ -1,0 +1,8 @@
+namespace ValdaVan.Model
+{
+    public class NumberDetail
+    {
+        public string NUMBER { get; set; }
+        public string STATUS { get; set; }
+    }
+}
