@@ -45,6 +45,9 @@ namespace Gateway
             data = JObject.Parse(File.ReadAllText(dataFile, Encoding.UTF8));
         }
 
+        /// <summary>Milliseconds each reply waits, as over a network; 0 unless a caller sets it.</summary>
+        public int Latency;
+
         public void Start(int port)
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -66,6 +69,7 @@ namespace Gateway
                 lock (sync) reply = Answer(context.Request.Url.AbsolutePath, request, context.Request.RemoteEndPoint.Address.ToString());
             }
             catch (Exception ex) { reply = "101 " + ex.Message; }
+            if (Latency > 0) System.Threading.Thread.Sleep(Latency);
             byte[] bytes = Encoding.UTF8.GetBytes(reply);
             context.Response.ContentType = reply.StartsWith("{") ? "application/json; charset=utf-8" : "text/plain; charset=utf-8";
             context.Response.ContentLength64 = bytes.Length;

@@ -47,11 +47,16 @@ namespace ValdaVan.Tests
             listener.Stop();
             var server = new GatewayServer(Path.Combine(Path.GetDirectoryName(typeof(AddInFixture).Assembly.Location), dataFile));
             server.Start(port);
-            string root = "http://127.0.0.1:" + port;
+            PointAt("http://127.0.0.1:" + port);
+            return server;
+        }
+
+        /// <summary>Points the add-in's gateway settings at a stand-in.</summary>
+        public static void PointAt(string root)
+        {
             Properties.Settings.Default["BaseUrl"] = root;
             Properties.Settings.Default["SendSmsUrl"] = root + "/sms/send/xml";
             Properties.Settings.Default["VersionCheckUrl"] = root + "/AppCheck/VersiyonCheck";
-            return server;
         }
 
         /// <summary>Pumps messages until the condition holds, for at most ten seconds.</summary>
