@@ -22,6 +22,11 @@ namespace Host
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // As in Excel, an exception in an add-in's handler is shown and the host goes on.
+            Application.ThreadException += (s, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
+            };
             Application.Run(new WorkbookWindow(args.Length > 0 ? args[0] : "ornek.csv"));
         }
     }
@@ -30,7 +35,7 @@ namespace Host
     {
         readonly Excel.Application excel = new Excel.Application();
         readonly Excel.Worksheet sheet = new Excel.Worksheet("Sayfa1");
-        readonly DataGridView grid = new DataGridView();
+        readonly DataGridView grid = new SheetGrid();
         readonly FlowLayoutPanel ribbon = new FlowLayoutPanel();
         readonly ContextMenuStrip cellMenu = new ContextMenuStrip();
 
@@ -147,6 +152,17 @@ namespace Host
             }
             fields.Add(field.ToString());
             return fields.ToArray();
+        }
+    }
+
+    /// <summary>A sheet grid where, as in Excel, a right-click inside the selection keeps it.</summary>
+    class SheetGrid : DataGridView
+    {
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = HitTest(e.X, e.Y);
+            if (e.Button != MouseButtons.Right || hit.Type != DataGridViewHitTestType.Cell || !this[hit.ColumnIndex, hit.RowIndex].Selected)
+                base.OnMouseDown(e);
         }
     }
 }
