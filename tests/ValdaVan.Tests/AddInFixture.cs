@@ -39,12 +39,19 @@ namespace ValdaVan.Tests
             Wait(() => MainRibbon.BTNMAINLOGIN.Enabled && !MainRibbon.GROUPUPDATE.Visible);
         }
 
-        public static GatewayServer StartGateway(string dataFile)
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            return port;
+        }
+
+        public static GatewayServer StartGateway(string dataFile)
+        {
+            int port = FreePort();
             var server = new GatewayServer(Path.Combine(Path.GetDirectoryName(typeof(AddInFixture).Assembly.Location), dataFile));
             server.Start(port);
             PointAt("http://127.0.0.1:" + port);

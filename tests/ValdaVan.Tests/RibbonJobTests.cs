@@ -103,6 +103,16 @@ namespace ValdaVan.Tests
             Assert.Equal("demo", Get<TextBox>(next, "tbUsername").Text);
             Assert.Equal("demo1234", Get<TextBox>(next, "tbPassword").Text);
             Assert.True(Get<CheckBox>(next, "cbRememberMe").Checked);
+
+            // "Şifremi unuttum" tells how to get a new password only after a click, until the mouse leaves.
+            var tip = (ToolTip)typeof(LoginForm).GetField("toolTip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
+            var forgot = Get<Label>(next, "lForgetPassword");
+            Action<string> raise = name => typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forgot, new object[] { EventArgs.Empty });
+            Assert.Equal("", tip.GetToolTip(forgot));
+            raise("OnClick");
+            Assert.Contains("0850 000 0 000", tip.GetToolTip(forgot));
+            raise("OnMouseLeave");
+            Assert.Equal("", tip.GetToolTip(forgot));
             next.Dispose();
         }
 
@@ -178,6 +188,52 @@ namespace ValdaVan.Tests
             var job = NewestJob();
             Assert.Equal("Toplanti yarin", job.Message);
             Assert.EndsWith("(Bireysel Ticari İçerik)", job.Getsmscount);
+        }
+
+        [Fact]
+        public void ResultPopupRetriesTheKeptMessageThenOpensANewOne()
+        {
+            GatewayApiTests.LogIn();
+            addIn.Ribbon.btnMainSendSMS.PerformClick();
+            SendSMSFirstScreen form = Global.SENDSMSFIRSTSCREEN;
+            Click(form, "btnFirstNext");
+            Get<RadioButton>(form, "rbOtherMessage").Checked = true;
+            PrepareColumns(form, "Tekrar deneme", 3);
+            Click(form, "btnReadySMS");
+            Get<CheckBox>(form, "cbNoIYSaccept").Checked = true;
+            string root = Properties.Settings.Default.BaseUrl;
+            Properties.Settings.Default["SendSmsUrl"] = "http://127.0.0.1:" + AddInFixture.FreePort() + "/sms/send/xml";
+            Click(form, "btnSendSms");
+            var failed = Global.MESSAGERESPONSEPOPUP;
+            Assert.Equal("İşlem Başarısız", Get<Label>(failed, "lblMessageResultTitle").Text);
+            Assert.Equal("Tekrar Dene", Get<Button>(failed, "btnGoNewMessage").Text);
+
+            AddInFixture.PointAt(root);
+            Click(failed, "btnGoNewMessage");
+            Assert.Equal("İşlem Başarılı", Get<Label>(Global.MESSAGERESPONSEPOPUP, "lblMessageResultTitle").Text);
+            Assert.Equal("Tekrar deneme", NewestJob().Message);
+
+            Click(Global.MESSAGERESPONSEPOPUP, "btnGoNewMessage");
+            Assert.NotSame(form, Global.SENDSMSFIRSTSCREEN);
+            Assert.True(Global.SENDSMSFIRSTSCREEN.Visible);
+        }
+
+        [Fact]
+        public void RetryTurnsOffAtTheFourthFailureInARowAndASuccessResetsTheCount()
+        {
+            SendSMSFirstScreen.SMSLOADINGTHREAD = new System.Threading.Thread(() => { });
+            Func<string, bool> retryOn = code =>
+            {
+                HELPER.messageResponse(code);
+                bool on = Get<Button>(Global.MESSAGERESPONSEPOPUP, "btnGoNewMessage").Enabled;
+                Global.MESSAGERESPONSEPOPUP.Close();
+                return on;
+            };
+            for (int run = 0; run < 2; run++)
+            {
+                retryOn("00");
+                Assert.Equal(new[] { true, true, true, false }, new[] { "404", "30", "70", "404" }.Select(retryOn).ToArray());
+            }
         }
 
         [Fact]
