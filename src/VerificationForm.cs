@@ -86,13 +86,7 @@ namespace ValdaVan
             }
 
             // The login ends as LoginForm ends one without a second step.
-            Global.USER = Global.USERNOTVERIFICATION;
-            if (rememberMe)
-            {
-                Global.SAVEDPERSONUSERNAME = Codify.EncryptString(username);
-                Global.SAVEDPERSONPASSWORD = Codify.EncryptString(password);
-            }
-            MainRibbon.setLoginIcon(true);
+            LoginAPI.logIn(Global.USERNOTVERIFICATION, username, password, rememberMe);
             Global.OUTGOINGLIST = new System.Collections.Generic.List<Model.Outgoing>();
             Global.OUTGOINGLISTOTHER = new System.Collections.Generic.List<Model.OutgoingOther>();
             new AccountInfoAPI().getAccountInfo();

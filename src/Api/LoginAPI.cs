@@ -57,13 +57,7 @@ namespace ValdaVan.Api
                     }
                     else
                     {
-                        Global.USER = user;
-                        if (rememberMe)
-                        {
-                            Global.SAVEDPERSONUSERNAME = Codify.EncryptString(username);
-                            Global.SAVEDPERSONPASSWORD = Codify.EncryptString(password);
-                        }
-                        MainRibbon.setLoginIcon(true);
+                        logIn(user, username, password, rememberMe);
                     }
                     return "success";
                 }
@@ -72,6 +66,21 @@ namespace ValdaVan.Api
             {
                 return "Sunucuya bağlanılamadı. Lütfen internet bağlantınızı kontrol ediniz.";
             }
+        }
+
+        /// <summary>
+        /// Makes the user the logged-in one, keeps the credentials when asked and shows the user
+        /// on the ribbon.
+        /// </summary>
+        public static void logIn(User user, string username, string password, bool rememberMe)
+        {
+            Global.USER = user;
+            if (rememberMe)
+            {
+                Global.SAVEDPERSONUSERNAME = Codify.EncryptString(username);
+                Global.SAVEDPERSONPASSWORD = Codify.EncryptString(password);
+            }
+            MainRibbon.setLoginIcon(true);
         }
     }
 }
