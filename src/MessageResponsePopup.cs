@@ -16,7 +16,8 @@ namespace ValdaVan
             // Excel.
             SetParent(this.Handle, (IntPtr)Globals.ThisAddIn.Application.Hwnd);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Font = new System.Drawing.Font(this.Font.Name, (float)((7.2 * 110) / this.CreateGraphics().DpiX),
+            using (Graphics graphics = this.CreateGraphics())
+                this.Font = new System.Drawing.Font(this.Font.Name, (float)((7.2 * 110) / graphics.DpiX),
                        this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
         }
 
@@ -61,13 +62,13 @@ namespace ValdaVan
                 Loading messageLoading = new Loading();
                 messageLoading.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                 messageLoading.setTitle("Mesaj Gönderiliyor.");
-                // The loading form is shown on its own thread for about one second and aborted
+                // The loading form is shown on its own thread for about one second and closed there
                 // before the send runs on this thread.
                 Thread th = new Thread(new ThreadStart((() => Application.Run(messageLoading))));
                 th.Start();
-                Thread.Sleep(1000);
+                Helper.HELPER.wait(1000);
 
-                th.Abort();
+                messageLoading.Invoke(new MethodInvoker(messageLoading.Close));
                 // Resends the message kept in the global state.
                 api.sendSMS(Helper.Global.mMESSAGE);
                 this.Close();
@@ -105,7 +106,7 @@ namespace ValdaVan
                 // Counts failures. The retry button is disabled once the count reaches 4, which
                 // allows three retries after the first failure.
                 Helper.Global.COUNTTRY++;
-                if(Helper.Global.COUNTTRY == 4)
+                if(Helper.Global.COUNTTRY >= 4)
                 {
                     this.btnGoNewMessage.Enabled = false;
                 }

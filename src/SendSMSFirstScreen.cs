@@ -73,7 +73,8 @@ namespace ValdaVan
             // The font size is divided by the horizontal DPI so text keeps the same pixel size on
             // scaled displays. At 96 DPI this gives 8.25 points, and at 120 DPI it gives 6.6
             // points.
-            this.Font = new Font(this.Font.Name, 792.0f / this.CreateGraphics().DpiX, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
+            using (Graphics graphics = this.CreateGraphics())
+                this.Font = new Font(this.Font.Name, 792.0f / graphics.DpiX, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
         }
 
         private void btnFirstNext_Click(object sender, EventArgs e)
@@ -237,10 +238,10 @@ namespace ValdaVan
             CBSENDERNAME.Items.Add("Seçiniz");
             CBSENDERNAME.Items.AddRange(Helper.Global.SENDERNAMELIST.ToArray());
             CBSENDERNAME.SelectedIndex = 0;
-            // There are three content-type modes. In IYSMODE "1" without a fixed account the user
-            // picks from four items, with "Seçiniz" at index 0. Accounts "11" and "12" get a
+            // There are three content-type modes. In IYSMODE "1" or "2" without a fixed account the
+            // user picks from four items, with "Seçiniz" at index 0. Accounts "11" and "12" get a
             // single fixed, disabled item. Any other combination hides the content-type controls.
-            if (Helper.Global.USER.IYSMODE == "1" && (Helper.Global.USER.IYSACCOUNT != "11") && (Helper.Global.USER.IYSACCOUNT != "12"))
+            if ((Helper.Global.USER.IYSMODE == "1" || Helper.Global.USER.IYSMODE == "2") && (Helper.Global.USER.IYSACCOUNT != "11") && (Helper.Global.USER.IYSACCOUNT != "12"))
             {
                 CBIYS.Visible = true;
                 CBIYS.Items.Clear();
@@ -288,12 +289,12 @@ namespace ValdaVan
             CBAPPROVEDCOLUMNS.Items.Clear();
             // The handler is attached after SelectedIndex is set to 0 above, so that reset does
             // not fire it. The default-sender selection on the next lines does fire it and sets
-            // CHANNEL.
+            // CHANNEL. It is detached first, so a second layout does not attach it twice.
+            CBSENDERNAME.SelectedIndexChanged -= new System.EventHandler(this.cbSenderName_SelectedIndexChanged);
             CBSENDERNAME.SelectedIndexChanged += new System.EventHandler(this.cbSenderName_SelectedIndexChanged);
-            if (Helper.Global.USER.DEFAULTSENDERNAME.Length > 0)
+            if (Helper.Global.USER.DEFAULTSENDERNAME.Length > 0 && CBSENDERNAME.FindString(Helper.Global.USER.DEFAULTSENDERNAME) > 0)
             {
-                // If the default name is not among the items, FindString returns -1 and the combo
-                // is left with no selection.
+                // If the default name is not among the items, the combo stays on "Seçiniz".
                 CBSENDERNAME.SelectedIndex = CBSENDERNAME.FindString(Helper.Global.USER.DEFAULTSENDERNAME);
             }
             if (Helper.Global.APPROVEDLIST.Count > 0)
@@ -488,10 +489,9 @@ namespace ValdaVan
 
 
 
-            // The column combos are filled on a background thread while the layout is set up on
-            // this one. columnNames may therefore still be empty for a short time after Load.
-            // Activated refills the combos when the column panel is visible.
-            new Thread(() => fillComboBox()) { IsBackground = true }.Start();
+            // The column combos are filled here, on the thread that owns them. Activated refills
+            // them when the column panel is visible.
+            fillComboBox();
 
             setDifferentLayout();
 
@@ -874,9 +874,11 @@ namespace ValdaVan
                     // In selected-numbers mode one shared message goes to every selected value.
                     // The values are added as given, and numberControl is not applied to them
                     // here.
+                    haveDifferentColumn = false;
                     tMessage = TBMESSAGE.Text.Trim();
                     Helper.Global.mMESSAGE.DIRECTMESSAGE = tMessage.Replace(System.Environment.NewLine, "\\n");
                     Helper.Global.mMESSAGE.PHONES.Clear();
+                    Helper.Global.mMESSAGE.XML.Clear();
                     for (int rowIndex = 0; rowIndex < Helper.Global.SELECTEDCOLUMNVALUES.Length; rowIndex++)
                     {
                         
@@ -1122,7 +1124,7 @@ namespace ValdaVan
                     // Text over the limit is cut to maxSize - 2 characters. Assigning Text fires
                     // TextChanged, which runs countLength again on the shorter text.
                     TBMESSAGE.Text = TBMESSAGE.Text.Substring(0, maxSize - 2);
-                    tMessage = tMessage.Substring(0, maxSize - 2);
+                    tMessage = tMessage.Substring(0, Math.Min(tMessage.Length, maxSize - 2));
                 }
                 TBMESSAGE.MaxLength = maxSize;
                 // Every line break beyond the first line adds 2 to the count, so three lines add
@@ -1166,8 +1168,8 @@ namespace ValdaVan
         }
 
         /// <summary>
-        /// Appends the chosen link after a space and resets the combo to index 0. Index 0 is itself
-        /// the first list entry, so choosing that entry has no effect.
+        /// Appends the chosen link after a space and resets the combo to index 0. Index 0 is the
+        /// "Seçiniz" entry that ApprovedListAPI puts first, so choosing it has no effect.
         /// </summary>
         private void cbApprovedColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1266,7 +1268,10 @@ namespace ValdaVan
                         
                     }
                     catch (Exception x)
-                    { }
+                    {
+                        // A send that fails on the way is shown as failed, with its retry.
+                        Helper.HELPER.messageResponse("404");
+                    }
                 }
             }
         }

@@ -13,8 +13,8 @@ namespace ValdaVan.Api
 
         /// <summary>
         /// Builds the XML send request and shows the provider's result code to the user. A failure
-        /// while writing the request only shows "404"; the response is still read afterwards, so a
-        /// network error there throws to the caller.
+        /// while writing the request shows "404" and ends the send; a network error while reading
+        /// the response throws to the caller.
         /// </summary>
         public void sendSMS(Message mMessage)
         {
@@ -94,6 +94,7 @@ namespace ValdaVan.Api
             catch (Exception ex)
             {
                 HELPER.messageResponse("404");
+                return;
             }
 
 

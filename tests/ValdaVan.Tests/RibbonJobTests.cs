@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -130,11 +131,31 @@ namespace ValdaVan.Tests
         [Fact]
         public void SendFromColumnsFillsPlaceholdersAndListsTheJob()
         {
+            // With no default sender ("0") and in content-type mode 2 the screen offers the
+            // content types and asks for a sender.
             GatewayApiTests.LogIn();
+            Global.USER.DEFAULTSENDERNAME = "0";
+            Global.USER.IYSMODE = "2";
             addIn.Ribbon.btnMainSendSMS.PerformClick();
             SendSMSFirstScreen form = Global.SENDSMSFIRSTSCREEN;
             Click(form, "btnFirstNext");
+            PrepareColumns(form, "Merhaba", 3);
+            Click(form, "btnReadySMS");
+            Assert.Equal("Gönderici adınızı seçiniz.", Modals.Last());
+            form.Close();
+
+            GatewayApiTests.LogIn();
+            addIn.Ribbon.btnMainSendSMS.PerformClick();
+            form = Global.SENDSMSFIRSTSCREEN;
+            Click(form, "btnFirstNext");
             Get<RadioButton>(form, "rbOtherMessage").Checked = true;
+            // A column added past the length limit cuts the text, though the filled text is shorter.
+            var box = Get<RichTextBox>(form, "tbMessage1");
+            box.Text = "{A}";
+            int max = box.MaxLength;
+            box.Text = "{A}{A}{A}" + new string('x', max - 11);
+            Get<ComboBox>(form, "cbMessageColumns").SelectedItem = "A";
+            Assert.Equal(max - 2, box.Text.Length);
             PrepareColumns(form, "Sayın ", 3);
             Get<ComboBox>(form, "cbMessageColumns").SelectedItem = "A";
             Get<RichTextBox>(form, "tbMessage1").Text += ", kampanyamız başladı.";
@@ -176,18 +197,31 @@ namespace ValdaVan.Tests
             Assert.Equal(new[] { "05551112233", "5324445566" }, Global.SELECTEDCOLUMNVALUES);
 
             SendSMSFirstScreen form = Global.SENDSMSFIRSTSCREEN;
+            // A per-row text prepared in column mode, then left for the selected numbers.
+            Get<RadioButton>(form, "rbColumns").Checked = true;
+            Click(form, "btnSetSMSChoice");
+            Click(form, "btnFirstNext");
+            Get<RadioButton>(form, "rbOtherMessage").Checked = true;
+            PrepareColumns(form, "Sayın {A}", 3);
+            Click(form, "btnReadySMS");
+            Click(form, "btnLastBack");
+            Click(form, "btnGoSetSMSBefore");
+            Click(form, "btnGoSMSChoice");
+
             Get<RadioButton>(form, "rbNumbers").Checked = true;
             Click(form, "btnSetSMSChoice");
             Click(form, "btnFirstNext");
             Assert.Equal(2, Get<ListBox>(form, "lbNumbers").Items.Count);
-            Get<RichTextBox>(form, "tbMessage2").Text = "Toplantı yarın";
             Get<ComboBox>(form, "cbIYSColumns2").SelectedIndex = 1;
+            Click(form, "btnReadySMS2");
+            Assert.Equal("Boş mesaj gönderemezsiniz.", Modals.Last());
+            Get<RichTextBox>(form, "tbMessage2").Text = "Toplantı yarın";
             Click(form, "btnReadySMS2");
             Click(form, "btnSendSms");
             Assert.Equal("Mesaj gönderme işleminiz başlamıştır.", PopupText());
             var job = NewestJob();
             Assert.Equal("Toplanti yarin", job.Message);
-            Assert.EndsWith("(Bireysel Ticari İçerik)", job.Getsmscount);
+            Assert.Equal("2\n(Bireysel Ticari İçerik)", job.Getsmscount.Trim());
         }
 
         [Fact]
@@ -202,14 +236,31 @@ namespace ValdaVan.Tests
             Click(form, "btnReadySMS");
             Get<CheckBox>(form, "cbNoIYSaccept").Checked = true;
             string root = Properties.Settings.Default.BaseUrl;
-            Properties.Settings.Default["SendSmsUrl"] = "http://127.0.0.1:" + AddInFixture.FreePort() + "/sms/send/xml";
+            // The send address answers a server error.
+            var broken = new HttpListener();
+            broken.Prefixes.Add("http://127.0.0.1:" + AddInFixture.FreePort() + "/");
+            broken.Start();
+            broken.BeginGetContext(r => { var c = broken.EndGetContext(r); c.Response.StatusCode = 500; c.Response.Close(); }, null);
+            Properties.Settings.Default["SendSmsUrl"] = broken.Prefixes.Single();
+            Global.MESSAGERESPONSEPOPUP = null;
             Click(form, "btnSendSms");
+            broken.Close();
             var failed = Global.MESSAGERESPONSEPOPUP;
             Assert.Equal("İşlem Başarısız", Get<Label>(failed, "lblMessageResultTitle").Text);
             Assert.Equal("Tekrar Dene", Get<Button>(failed, "btnGoNewMessage").Text);
 
-            AddInFixture.PointAt(root);
+            // A retry while nothing answers fails again.
+            Properties.Settings.Default["SendSmsUrl"] = "http://127.0.0.1:" + AddInFixture.FreePort() + "/sms/send/xml";
             Click(failed, "btnGoNewMessage");
+            Assert.NotSame(failed, Global.MESSAGERESPONSEPOPUP);
+            failed = Global.MESSAGERESPONSEPOPUP;
+            Assert.Equal("İşlem Başarısız", Get<Label>(failed, "lblMessageResultTitle").Text);
+
+            // A retry leaves no "please wait" window behind.
+            AddInFixture.PointAt(root);
+            int loadings = Application.OpenForms.OfType<Loading>().Count();
+            Click(failed, "btnGoNewMessage");
+            Assert.Equal(loadings, Application.OpenForms.OfType<Loading>().Count());
             Assert.Equal("İşlem Başarılı", Get<Label>(Global.MESSAGERESPONSEPOPUP, "lblMessageResultTitle").Text);
             Assert.Equal("Tekrar deneme", NewestJob().Message);
 
