@@ -18,7 +18,8 @@ namespace ValdaVan
 
             // Scales the font by screen DPI, e.g. 7.2 * 110 / 96 = 8.25 at 96 DPI and 7.2 * 110 /
             // 120 = 6.6 at 120 DPI.
-            this.Font = new System.Drawing.Font(this.Font.Name, (float)((7.2 * 110) / this.CreateGraphics().DpiX),
+            using (Graphics graphics = this.CreateGraphics())
+                this.Font = new System.Drawing.Font(this.Font.Name, (float)((7.2 * 110) / graphics.DpiX),
             this.Font.Style, this.Font.Unit, this.Font.GdiCharSet,this.Font.GdiVerticalFont);
             
             // Must run before the saved-login block below, which copies the generated number into
@@ -96,9 +97,13 @@ namespace ValdaVan
             // Endpoints start near x 30 and end near x 75 to 84, so the red line crosses the
             // digits drawn from x 30.
             g.DrawLine(pen, createRandom(30, 35), createRandom(2, 5), createRandom(75, 85), createRandom(10, 20));
+            g.Dispose();
+            f.Dispose();
+            pen.Dispose();
 
 
 
+            pbCaptcha.Image?.Dispose();
             pbCaptcha.Image = bm;
         }
 
@@ -221,8 +226,8 @@ namespace ValdaVan
             if(tbCaptcha.Text == number.ToString())
             {
                 // After trimming, the username needs at least 4 characters and the password at
-                // least 6.
-                if(tbUsername.Text.ToString().Trim().Length>3 && tbPassword.Text.ToString().Trim().Length > 5)
+                // least 6. The username box's placeholder text is no username.
+                if(tbUsername.Text != "Kullanıcı Adı veya Abone No" && tbUsername.Text.ToString().Trim().Length>3 && tbPassword.Text.ToString().Trim().Length > 5)
                 {
                     try
                     {
@@ -284,11 +289,14 @@ namespace ValdaVan
                             loadCaptchaImage();
                             // The warning box is owned by a new TopMost form so it appears above
                             // the host window.
-                            MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, result, "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                            using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                                MessageBox.Show(owner, result, "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }
                     }
                     catch(Exception ex)
                     {
+                        LOADINGTHREAD?.Abort();
+                        this.Visible = true;
                         System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }

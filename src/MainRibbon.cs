@@ -384,10 +384,11 @@ namespace ValdaVan
                     Global.LOGINSCREEN = loginForm;
                     // A throwaway TopMost owner keeps the error box above Excel and the login form
                     // just shown.
-                    MessageBox.Show(new Form
+                    using (Form owner = new Form
                     {
                         TopMost = true
-                    }, stringResult, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    })
+                        MessageBox.Show(owner, stringResult, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else

@@ -21,7 +21,8 @@ namespace ValdaVan
             // Manual is required, otherwise Windows ignores the Location set above.
             StartPosition = FormStartPosition.Manual;
             // The size shrinks as DPI grows: 792 / 96 gives 8.25, while 792 / 144 gives 5.5.
-            Font = new Font(Font.Name, 792f / CreateGraphics().DpiX, Font.Style, Font.Unit,
+            using (Graphics graphics = CreateGraphics())
+                Font = new Font(Font.Name, 792f / graphics.DpiX, Font.Style, Font.Unit,
                 Font.GdiCharSet, Font.GdiVerticalFont);
         }
         private void btnExit_Click(object sender, EventArgs e)

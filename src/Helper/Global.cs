@@ -143,8 +143,8 @@ namespace ValdaVan.Helper
                 try
                 {
                     Microsoft.Win32.RegistryKey baseRegistryKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64);
-                    Microsoft.Win32.RegistryKey rk = baseRegistryKey.OpenSubKey("Software\\ValdaVan");
-                    return rk.GetValue("username").ToString();
+                    using (Microsoft.Win32.RegistryKey rk = baseRegistryKey.OpenSubKey("Software\\ValdaVan"))
+                        return rk.GetValue("username").ToString();
                 }
                 catch (Exception) { return ""; }
 
@@ -175,10 +175,10 @@ namespace ValdaVan.Helper
                 try
                 {
                     Microsoft.Win32.RegistryKey baseRegistryKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64);
-                    Microsoft.Win32.RegistryKey rk = baseRegistryKey.OpenSubKey("Software\\ValdaVan");
                     // The stored value is DPAPI-encrypted Base64, readable only by the same
                     // Windows user.
-                    return unprotectPassword(rk.GetValue("password").ToString());
+                    using (Microsoft.Win32.RegistryKey rk = baseRegistryKey.OpenSubKey("Software\\ValdaVan"))
+                        return unprotectPassword(rk.GetValue("password").ToString());
                 }
                 catch (Exception) { return ""; }
             }

@@ -83,8 +83,8 @@ namespace ValdaVan.Helper
             {
                 rk.SetValue("username", "");
                 rk.SetValue("password", "");
-                rk.Close();
             }
+            rk.Close();
 
         }
 
