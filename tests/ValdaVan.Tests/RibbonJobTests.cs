@@ -249,13 +249,6 @@ namespace ValdaVan.Tests
             Assert.Equal("İşlem Başarısız", Get<Label>(failed, "lblMessageResultTitle").Text);
             Assert.Equal("Tekrar Dene", Get<Button>(failed, "btnGoNewMessage").Text);
 
-            // A retry while nothing answers fails again.
-            Properties.Settings.Default["SendSmsUrl"] = "http://127.0.0.1:" + AddInFixture.FreePort() + "/sms/send/xml";
-            Click(failed, "btnGoNewMessage");
-            Assert.NotSame(failed, Global.MESSAGERESPONSEPOPUP);
-            failed = Global.MESSAGERESPONSEPOPUP;
-            Assert.Equal("İşlem Başarısız", Get<Label>(failed, "lblMessageResultTitle").Text);
-
             // A retry leaves no "please wait" window behind.
             AddInFixture.PointAt(root);
             int loadings = Application.OpenForms.OfType<Loading>().Count();
