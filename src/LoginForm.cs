@@ -90,7 +90,7 @@ namespace ValdaVan
             Bitmap bm = new Bitmap(pbCaptcha.Width,pbCaptcha.Height);
             Font f = new Font("Cambria", 19, FontStyle.Bold,GraphicsUnit.Pixel);
             Graphics g = Graphics.FromImage(bm);
-            g.DrawString(number.ToString(), f, Brushes.DimGray, (PointF)new Point(30,2));
+            g.DrawString(number.ToString(), f, Brushes.DimGray, new PointF(30,2));
 
             Pen pen = new Pen(Color.Red);
             pen.Width = 1;
@@ -227,7 +227,7 @@ namespace ValdaVan
             {
                 // After trimming, the username needs at least 4 characters and the password at
                 // least 6. The username box's placeholder text is no username.
-                if(tbUsername.Text != "Kullanıcı Adı veya Abone No" && tbUsername.Text.ToString().Trim().Length>3 && tbPassword.Text.ToString().Trim().Length > 5)
+                if(tbUsername.Text != "Kullanıcı Adı veya Abone No" && tbUsername.Text.Trim().Length>3 && tbPassword.Text.Trim().Length > 5)
                 {
                     try
                     {
@@ -243,7 +243,7 @@ namespace ValdaVan
 
                         /* Login Api */
                         LoginAPI login = new LoginAPI();
-                        string result = login.tryLogin(tbUsername.Text.ToString().Trim(),tbPassword.Text.ToString().Trim(),cbRememberMe.Checked);
+                        string result = login.tryLogin(tbUsername.Text.Trim(),tbPassword.Text.Trim(),cbRememberMe.Checked);
 
 
                         if (result == "success")
@@ -257,7 +257,7 @@ namespace ValdaVan
                                 verificationForm = new VerificationForm();
                                 verificationForm.StartPosition = FormStartPosition.CenterScreen;
                                 verificationForm.setLblCode(Global.REFERENCECODE);
-                                verificationForm.setUser(tbUsername.Text.ToString().Trim(), tbPassword.Text.ToString().Trim(), cbRememberMe.Checked);
+                                verificationForm.setUser(tbUsername.Text.Trim(), tbPassword.Text.Trim(), cbRememberMe.Checked);
                                 verificationForm.ShowDialog(this);
                                 
 

@@ -251,8 +251,8 @@ namespace ValdaVan
                 CBIYS.Items.Add("Ticari Olmayan İçerik");
                 CBIYS.SelectedIndex = 0;
                 CBIYS.Enabled = true;
-                toolTip1.SetToolTip((Control)PBIYSCURRENT, "Lütfen seçim yapınız");
-                toolTip2.SetToolTip((Control)pbIYScurrent3, "Lütfen seçim yapınız");
+                toolTip1.SetToolTip(PBIYSCURRENT, "Lütfen seçim yapınız");
+                toolTip2.SetToolTip(pbIYScurrent3, "Lütfen seçim yapınız");
             }
             else if (Helper.Global.USER.IYSACCOUNT == "11")
             {
@@ -261,8 +261,8 @@ namespace ValdaVan
                 CBIYS.Items.Add("Bireysel Ticari İçerik");
                 CBIYS.SelectedIndex = 0;
                 CBIYS.Enabled = false;
-                toolTip1.SetToolTip((Control)PBIYSCURRENT, ıysCurrentDetails[0]);
-                toolTip2.SetToolTip((Control)pbIYScurrent3, ıysCurrentDetails[0]);
+                toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[0]);
+                toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[0]);
             }
             else if (Helper.Global.USER.IYSACCOUNT == "12")
             {
@@ -271,8 +271,8 @@ namespace ValdaVan
                 CBIYS.Items.Add("Tacir Ticari İçerik");
                 CBIYS.SelectedIndex = 0;
                 CBIYS.Enabled = false;
-                toolTip1.SetToolTip((Control)PBIYSCURRENT, ıysCurrentDetails[1]);
-                toolTip2.SetToolTip((Control)pbIYScurrent3, ıysCurrentDetails[1]);
+                toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[1]);
+                toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[1]);
             }
             else
             {
@@ -1195,13 +1195,13 @@ namespace ValdaVan
                 {
                     // The index is reduced by one because combo index 0 is "Seçiniz" and the
                     // description table has no entry for it.
-                    toolTip1.SetToolTip((Control)PBIYSCURRENT, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
-                    toolTip2.SetToolTip((Control)pbIYScurrent3, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
+                    toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
+                    toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
                     
                 }
                 else
                 {
-                    toolTip1.SetToolTip((Control)PBIYSCURRENT, "Lütfen seçim yapınız");
+                    toolTip1.SetToolTip(PBIYSCURRENT, "Lütfen seçim yapınız");
 
                 }
 

@@ -105,7 +105,7 @@ namespace ValdaVan.Api
                             objOther.Jobid = jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["jobid"].ToString();
                             objOther.IPadres = jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["ipadres"].ToString();
                             objOther.Menu = jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["menu"].ToString();
-                            objOther.JobDate = unixtimeToTimeOnlyOne(jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["startdate"].ToString()).ToString();
+                            objOther.JobDate = unixtimeToTimeOnlyOne(jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["startdate"].ToString());
                             objOther.Group = jsonFormat["outgoingsmsresp"]["body"]["outgoingsms"][item]["group"].ToString();
                             Helper.Global.OUTGOINGLISTOTHER.Add(objOther);
                             Helper.Global.OUTGOINGLIST.Add(obj);

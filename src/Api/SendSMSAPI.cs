@@ -113,13 +113,13 @@ namespace ValdaVan.Api
                                              0);//Second
                 // Code "01" (reported on a network time error) is shown as success "00" when the
                 // start time is no more than 5 minutes in the past or anywhere in the future.
-                if ((int)(DateTime.Now - dt).TotalMinutes <= 5 && result.ToString().Split(' ')[0] == "01") //networktime 01 çıkıyor hata verdiğinde
+                if ((int)(DateTime.Now - dt).TotalMinutes <= 5 && result.Split(' ')[0] == "01") //networktime 01 çıkıyor hata verdiğinde
                 {
                     HELPER.messageResponse("00");
                 }
                 else
                 {
-                    HELPER.messageResponse(result.ToString().Split(' ')[0]);
+                    HELPER.messageResponse(result.Split(' ')[0]);
                 }
             }
         }
