@@ -544,9 +544,6 @@ namespace ValdaVan
                 Global.ACTIVESHEETNAME = ws.Name;
 
 
-                Workbook wb = (Workbook) Globals.ThisAddIn.Application.ActiveWorkbook;
-
-
                 if (Global.SENDSMSFIRSTSCREEN == null)
                 {
                     if (Global.USER != null)

@@ -481,7 +481,6 @@ namespace ValdaVan
 
 
             Excel.Application myExcelApp = new Excel.Application();
-            Excel.Workbook myExcelWorkbook = Globals.ThisAddIn.Application.ActiveWorkbook;
             xlWorksheet = Globals.ThisAddIn.Application.ActiveWorkbook.ActiveSheet;
 
 
@@ -614,11 +613,7 @@ namespace ValdaVan
 
         public string getFilePath()
         {
-            Excel.Workbook myExcelWorkbook = Globals.ThisAddIn.Application.ActiveWorkbook;
-            string mPath = myExcelWorkbook.FullName;
-
-
-            return mPath;
+            return Globals.ThisAddIn.Application.ActiveWorkbook.FullName;
         }
 
         private void sendSmsLegend_Enter(object sender, EventArgs e)

@@ -38,8 +38,7 @@ namespace ValdaVan.Api
                 {
                     var result = streamReader.ReadToEnd();
 
-                    JObject consumer = new JObject();
-                    consumer = JObject.Parse(result);
+                    JObject consumer = JObject.Parse(result);
 
                     // Here a status of anything but "0" counts as success, and the status is read
                     // at the root of the response, not under an "...resp" wrapper as in the other

@@ -35,8 +35,7 @@ namespace ValdaVan.Api
                 {
                     var result = streamReader.ReadToEnd();
 
-                    JObject consumer = new JObject();
-                    consumer = JObject.Parse(result);
+                    JObject consumer = JObject.Parse(result);
 
                     // Both totals are reset only on success, so a failed call leaves the previous
                     // values in place.

@@ -69,8 +69,6 @@ namespace ValdaVan.Api
                     }
 
 
-                    List<Outgoing> smsSentHistory = new List<Outgoing>();
-
                     try
                     {
                         // ToArray() is evaluated on every pass; an empty job array yields an empty

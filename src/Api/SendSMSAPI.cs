@@ -125,8 +125,7 @@ namespace ValdaVan.Api
         }
         private string ConvertStringArrayToStringJoing(string[] v)
         {
-            string str = string.Join("", v);
-            return str;
+            return string.Join("", v);
         }
     }
 }

@@ -53,8 +53,6 @@ namespace ValdaVan.Api
                     }
 
 
-                    // This list is never filled; senderNameList is what is returned.
-                    List<string> smsSentHistory = new List<string>(); // 1-active 2-passive 3-Waiting For Action
                     // Replaced with a new list on every call, so the id/name pairs always match
                     // the last successful load.
                     ValdaVan.Helper.Global.SENDERNAMELISTWITHID = new List<Global.SenderName>(); //ID ile Gönderici Adı eşleşmesi yapılıyor
