@@ -615,9 +615,9 @@ namespace ValdaVan
 
         private void showUpdate()
         {
-            HaveUpdateForm secondForm = new HaveUpdateForm();
-            secondForm.StartPosition = FormStartPosition.CenterParent;
-            secondForm.ShowDialog();
+            HaveUpdateForm haveUpdateForm = new HaveUpdateForm();
+            haveUpdateForm.StartPosition = FormStartPosition.CenterParent;
+            haveUpdateForm.ShowDialog();
         }
 
 

@@ -58,7 +58,7 @@ namespace ValdaVan
         /// These entries line up with the content-type combo items after "Seçiniz". Combo index n
         /// maps to entry n-1, and entry 2 belongs to the non-commercial type.
         /// </summary>
-        string[] ıysCurrentDetails = new string[] { "Kampanya, tanıtım, kutlama vb mesajlar.\nIYS'de Bireysel kayıtlı alıcılarınıza gönderilecektir." , "Kampanya, tanıtım, kutlama vb mesajlar.\nIYS'de Tacir kayıtlı alıcılarınıza gönderilecektir.", "Bilgilendirme, kargo, şifre vb mesajlar.\nIYS'den sorgulanmayacaktır." };
+        string[] iysCurrentDetails = new string[] { "Kampanya, tanıtım, kutlama vb mesajlar.\nIYS'de Bireysel kayıtlı alıcılarınıza gönderilecektir." , "Kampanya, tanıtım, kutlama vb mesajlar.\nIYS'de Tacir kayıtlı alıcılarınıza gönderilecektir.", "Bilgilendirme, kargo, şifre vb mesajlar.\nIYS'den sorgulanmayacaktır." };
         bool haveDifferentColumn = false;
         public void ChangeSize(int width, int height)
         {
@@ -261,8 +261,8 @@ namespace ValdaVan
                 CBIYS.Items.Add("Bireysel Ticari İçerik");
                 CBIYS.SelectedIndex = 0;
                 CBIYS.Enabled = false;
-                toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[0]);
-                toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[0]);
+                toolTip1.SetToolTip(PBIYSCURRENT, iysCurrentDetails[0]);
+                toolTip2.SetToolTip(pbIYScurrent3, iysCurrentDetails[0]);
             }
             else if (Helper.Global.USER.IYSACCOUNT == "12")
             {
@@ -271,8 +271,8 @@ namespace ValdaVan
                 CBIYS.Items.Add("Tacir Ticari İçerik");
                 CBIYS.SelectedIndex = 0;
                 CBIYS.Enabled = false;
-                toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[1]);
-                toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[1]);
+                toolTip1.SetToolTip(PBIYSCURRENT, iysCurrentDetails[1]);
+                toolTip2.SetToolTip(pbIYScurrent3, iysCurrentDetails[1]);
             }
             else
             {
@@ -744,13 +744,13 @@ namespace ValdaVan
                     for (int rowIndex = 1; rowIndex <= endRow; rowIndex++)
                     {
 
-                        string tX = "";
+                        string phoneText = "";
                         // The cell key is the column letter followed by the row number, so "C" and
                         // 4 give "C4". .Text is the formatted text shown in the cell, not its raw
                         // value.
-                        tX += ((Excel._Worksheet)xlWorksheet)[cbPhoneColumns.SelectedItem.ToString() + rowIndex, Type.Missing].Text + "";
+                        phoneText += ((Excel._Worksheet)xlWorksheet)[cbPhoneColumns.SelectedItem.ToString() + rowIndex, Type.Missing].Text + "";
                         string formattedNumber = "";
-                        if (tX == null || tX.Trim().Length == 0)
+                        if (phoneText == null || phoneText.Trim().Length == 0)
                         {
                             // "-1" marks a row with no usable number, the same value numberControl
                             // returns for invalid input. Such rows are skipped.
@@ -758,7 +758,7 @@ namespace ValdaVan
                         }
                         else
                         {
-                            formattedNumber = Helper.HELPER.numberControl(tX);
+                            formattedNumber = Helper.HELPER.numberControl(phoneText);
                         }
 
                         if (formattedNumber != "-1")
@@ -882,7 +882,7 @@ namespace ValdaVan
                         Helper.Global.mMESSAGE.XML.Add("<no>" + Helper.Global.SELECTEDCOLUMNVALUES[rowIndex] + "</no>");
                     }
                 }
-                int i2 = TBMESSAGE.Lines.Count();
+                int lineCount = TBMESSAGE.Lines.Count();
                 countLength(TBMESSAGE.Text.Trim());
 
 
@@ -894,10 +894,10 @@ namespace ValdaVan
                     Helper.Global.mMESSAGE.DIRECTMESSAGE = "";
                     tbWritingMessage.Text = TBMESSAGE.Text.Trim();
 
-                    for (int i = 0; i < i2; i++)
+                    for (int i = 0; i < lineCount; i++)
                     {
                         Helper.Global.mMESSAGE.DIRECTMESSAGE += Helper.HELPER.messageFilter(TBMESSAGE.Lines[i], Helper.Global.mMESSAGE.SELECTEDLANGUAGE);
-                        if ((i + 1) != i2)
+                        if ((i + 1) != lineCount)
                             Helper.Global.mMESSAGE.DIRECTMESSAGE += "\\n";
                     }
                 }
@@ -1190,8 +1190,8 @@ namespace ValdaVan
                 {
                     // The index is reduced by one because combo index 0 is "Seçiniz" and the
                     // description table has no entry for it.
-                    toolTip1.SetToolTip(PBIYSCURRENT, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
-                    toolTip2.SetToolTip(pbIYScurrent3, ıysCurrentDetails[CBIYS.SelectedIndex - 1]);
+                    toolTip1.SetToolTip(PBIYSCURRENT, iysCurrentDetails[CBIYS.SelectedIndex - 1]);
+                    toolTip2.SetToolTip(pbIYScurrent3, iysCurrentDetails[CBIYS.SelectedIndex - 1]);
                     
                 }
                 else

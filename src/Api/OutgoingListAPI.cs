@@ -117,8 +117,8 @@ namespace ValdaVan.Api
                         // into the returned list, and no third page is ever requested.
                         if (page == 1 && ValdaVan.Helper.Global.OUTGOINGLIST.Count == 10) //10 kayıt geliyorsa next page gelme ihtimali var yoksa tüm kayıtları görmüştür sayfalı olması gerekmez.
                         {
-                            OutgoingListAPI OutgoingListAPI = new OutgoingListAPI();
-                            OutgoingListAPI.getOutgoingList(2, jsonBody);
+                            OutgoingListAPI outgoingListAPI = new OutgoingListAPI();
+                            outgoingListAPI.getOutgoingList(2, jsonBody);
                         }
                         return outgoingList;
 

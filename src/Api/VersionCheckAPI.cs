@@ -8,7 +8,7 @@ namespace ValdaVan.Api
 {
     class VersionCheckAPI
     {
-        private string versionCheckAPIApiUrl = Properties.Settings.Default.VersionCheckUrl;
+        private string versionCheckApiUrl = Properties.Settings.Default.VersionCheckUrl;
 
         /// <summary>
         /// Returns the required version string only when status is "200" and isRequire is
@@ -19,7 +19,7 @@ namespace ValdaVan.Api
         {
 
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
-            var requestSmsMasterUrl = (HttpWebRequest)WebRequest.Create(versionCheckAPIApiUrl);
+            var requestSmsMasterUrl = (HttpWebRequest)WebRequest.Create(versionCheckApiUrl);
             requestSmsMasterUrl.ContentType = "application/json";
             requestSmsMasterUrl.Method = "POST";
             try

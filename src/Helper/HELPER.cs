@@ -373,17 +373,17 @@ namespace ValdaVan.Helper
         /// </summary>
         public static int maxLength(int language, int channel)
         {
-            int orderExport = 0;
+            int stopCharacter = 0;
             for (int i = 0; i < Global.MESSAGELENGTH.Count; i++)
             {
                 if (channel == Global.MESSAGELENGTH[i].CHANNEL && language == Global.MESSAGELENGTH[i].LANGUAGE)
                 {
-                    orderExport = Global.MESSAGELENGTH[i].STOPCHARACTER;
+                    stopCharacter = Global.MESSAGELENGTH[i].STOPCHARACTER;
                 }
 
             }
 
-            return orderExport;
+            return stopCharacter;
         }
     }
 }
