@@ -72,7 +72,7 @@ namespace ValdaVan
             ButtonRenderer.DrawParentBackground(e.Graphics, c.ClientRectangle, c);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void LoginForm_Load(object sender, EventArgs e)
         {
         }
 

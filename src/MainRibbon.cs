@@ -30,7 +30,7 @@ namespace ValdaVan
         /// Joins the ribbon to the statics the rest of the add-in uses, adds "SMS Gönder" to the
         /// cell menu and checks the version off the UI thread.
         /// </summary>
-        private void Ribbon1_Load(object sender, RibbonUIEventArgs e)
+        private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             BTNMAINLOGIN = btnMainLogin;
             BTNMAINSENDSMS = btnMainSendSMS;
