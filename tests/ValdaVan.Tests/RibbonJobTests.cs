@@ -289,6 +289,7 @@ namespace ValdaVan.Tests
             Get<RadioButton>(form, "rbNext").Checked = true;
             Click(form, "btnFirstNext");
             DateTime tomorrow = DateTime.Today.AddDays(1);
+            Get<DateTimePicker>(form, "dtpStart").Value = DateTime.Now.AddHours(-1);
             Get<DateTimePicker>(form, "dtpStartTime").Value = DateTime.Now.AddHours(-1);
             Click(form, "btnGoSenderName");
             Assert.Equal("İleri bir saat seçiniz.", Modals.Last());
